@@ -43,7 +43,7 @@ public class GameOverMatchPage : MonoBehaviour {
 	}
 
 	public void GoToMenu(){ 
-		SceneManager.LoadScene("Menu");
+		SceneManager.LoadScene("MainMenu");
 	}
 
 	public void NewGame(){ 

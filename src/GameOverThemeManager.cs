@@ -67,7 +67,7 @@ public class GameOverThemeManager : MonoBehaviour {
     void Start()
     {
 
-        if(PlayerPrefs.GetInt("theme_preview") == 1)
+        if(PlayerPrefs.GetInt("oneGamePreview") == 1)
         {
             buyThemeButton.SetActive(true);
             PlayerPrefs.SetInt("cur_theme", 0);

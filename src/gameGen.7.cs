@@ -203,15 +203,15 @@ public partial class GameGen : MonoBehaviour {
     public void ToggleVolume() {
         // The saved preference, not the volume_on field, decides the toggle direction, so a
         // missing key (read as 0) turns sound on.
-        if (PlayerPrefs.GetInt("volume_on") == 0) {
+        if (PlayerPrefs.GetInt("volume") == 0) {
             volume_on = true;
-            PlayerPrefs.SetInt("volume_on", 1);
+            PlayerPrefs.SetInt("volume", 1);
             Debug.Log("volume_on true");
             volumeImage.sprite = VolumeOnImg;
         }
         else {
             volume_on = false;
-            PlayerPrefs.SetInt("volume_on", 0);
+            PlayerPrefs.SetInt("volume", 0);
             Debug.Log("volume_on false");
             volumeImage.sprite = VolumeOffImg;
         }
