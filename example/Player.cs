@@ -87,6 +87,7 @@ public class Player
         Host.Frame();
         if (Host.SceneName != scene)
         {
+            Host.Frame();
             output.WriteLine("scene: " + Host.SceneName);
         }
     }
