@@ -40,11 +40,12 @@ namespace GameServer
 
         public void Stop()
         {
+            // The loop's thread is a background one: it is not waited for, since a GetContext that
+            // the stop overtakes may not return.
             if (listener.IsListening)
             {
-                listener.Stop();
+                listener.Close();
             }
-            loop?.Join();
         }
 
         public string Jewels(string user) { lock (gate) { return Find(user)?.Jewels; } }
