@@ -39,28 +39,12 @@ public class TileObject : MonoBehaviour
 
         if (hasTint == true)
         {
-            green.SetActive(true);
-            green.transform.position = transform.position;
-            tintTime = tintTime + Time.deltaTime;
-            if (tintTime >= overlayTime)
-            {
-                green.SetActive(false);
-                hasTint = false;
-                tintTime = 0;
-            }
+            hasTint = StandOver(green, ref tintTime);
         }
 
         if (hasError == true)
         {
-            red.SetActive(true);
-            red.transform.position = transform.position;
-            errorTime = errorTime + Time.deltaTime;
-            if (errorTime >= overlayTime)
-            {
-                red.SetActive(false);
-                hasError = false;
-                errorTime = 0;
-            }
+            hasError = StandOver(red, ref errorTime);
         }
 
         if (CanExpire() == true)
@@ -72,5 +56,20 @@ public class TileObject : MonoBehaviour
                 expiration = 0;
             }
         }
+    }
+
+    // Keeps the overlay over this tile for overlayTime, then hides it: false once it is hidden.
+    bool StandOver(GameObject overlay, ref float shownTime)
+    {
+        overlay.SetActive(true);
+        overlay.transform.position = transform.position;
+        shownTime = shownTime + Time.deltaTime;
+        if (shownTime < overlayTime)
+        {
+            return true;
+        }
+        overlay.SetActive(false);
+        shownTime = 0;
+        return false;
     }
 }

@@ -62,7 +62,8 @@ public class ResultsTests : Play, IDisposable
     public void ALowerScoreIsNotSentAndWithoutAServerTheResultsStillShow()
     {
         StartServer();
-        new System.Net.Http.HttpClient().GetStringAsync(Environment.GetEnvironmentVariable("GAME_SERVER") + "/user_update_score.php?user_id=&high_score=40").Wait();
+        string stored = Environment.GetEnvironmentVariable("GAME_SERVER") + "/user_update_score.php?user_id=&high_score=40";
+        new System.Net.Http.HttpClient().Send(new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, stored));
         PlayRound();
         Assert.Equal(40, server.HighScore(""));
         Assert.Equal("", TextOf("scoreSubText"));

@@ -1,3 +1,4 @@
+// A plain stand-in of the game's web server (see Server.cs): serves it on 127.0.0.1 at the port given.
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;
