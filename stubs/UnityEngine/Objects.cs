@@ -24,11 +24,6 @@ namespace UnityEngine
             {
                 return (T)(Object)((GameObject)(Object)original).Copy(null);
             }
-            if (original is Component)
-            {
-                GameObject copy = ((Component)(Object)original).gameObject.Copy(null);
-                return (T)(Object)copy.GetComponent(original.GetType());
-            }
             return (T)original.MemberwiseClone();
         }
 
@@ -103,18 +98,6 @@ namespace UnityEngine
                 }
             }
             return default(T);
-        }
-
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in components)
-            {
-                if (type.IsInstanceOfType(c))
-                {
-                    return c;
-                }
-            }
-            return null;
         }
 
         public static GameObject Find(string name)

@@ -17,7 +17,6 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get { return (float)Host.Time; } }
         public static float deltaTime { get { return (float)Host.FrameStep; } }
     }
 
@@ -63,11 +62,6 @@ namespace UnityEngine
             }
             return generator.Next(minInclusive, maxExclusive);
         }
-
-        public static float Range(float minInclusive, float maxInclusive)
-        {
-            return minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
-        }
     }
 
     public static class Screen
@@ -109,12 +103,6 @@ namespace UnityEngine
                     values[Unescape(parts[0])] = Unescape(parts[2]);
                 }
             }
-        }
-
-        public static void DeleteAll()
-        {
-            values.Clear();
-            Save();
         }
 
         public static bool HasKey(string key)

@@ -59,7 +59,6 @@ namespace UnityEngine.Networking
         public string url;
         public bool isNetworkError;
         public string error;
-        public long responseCode;
         public DownloadHandler downloadHandler = new DownloadHandler();
 
         public static UnityWebRequest Get(string uri)
@@ -94,7 +93,6 @@ namespace UnityEngine.Networking
             {
                 using (HttpResponseMessage response = await client.GetAsync(target))
                 {
-                    responseCode = (long)response.StatusCode;
                     downloadHandler.text = await response.Content.ReadAsStringAsync();
                 }
             }
