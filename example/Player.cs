@@ -26,6 +26,8 @@ public class Player
         }
         string command = words[0];
         string argument = words.Length > 1 ? line.Trim().Substring(command.Length).Trim() : "";
+        double seconds;
+        int width = 0, height = 0;
         if (command == "quit")
         {
             return false;
@@ -38,9 +40,9 @@ public class Player
         {
             Type(words[1], words.Length > 2 ? words[2] : "");
         }
-        else if (command == "wait" && words.Length == 2)
+        else if (command == "wait" && words.Length == 2 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
         {
-            Host.Run(double.Parse(words[1], CultureInfo.InvariantCulture));
+            Host.Run(seconds);
         }
         else if (command == "show")
         {
@@ -59,10 +61,10 @@ public class Player
                 output.WriteLine("no scene " + argument);
             }
         }
-        else if (command == "screen" && words.Length == 3)
+        else if (command == "screen" && words.Length == 3 && int.TryParse(words[1], out width) && int.TryParse(words[2], out height))
         {
-            Screen.width = int.Parse(words[1], CultureInfo.InvariantCulture);
-            Screen.height = int.Parse(words[2], CultureInfo.InvariantCulture);
+            Screen.width = width;
+            Screen.height = height;
             Host.Frame();
         }
         else

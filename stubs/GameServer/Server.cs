@@ -24,7 +24,6 @@ namespace GameServer
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
         readonly object gate = new object();
-        Thread loop;
 
         public Server(int port)
         {
@@ -34,8 +33,7 @@ namespace GameServer
         public void Start()
         {
             listener.Start();
-            loop = new Thread(Run) { IsBackground = true };
-            loop.Start();
+            new Thread(Run) { IsBackground = true }.Start();
         }
 
         public void Stop()

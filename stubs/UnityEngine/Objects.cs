@@ -231,11 +231,9 @@ namespace UnityEngine
     public class Coroutine
     {
         internal readonly IEnumerator routine;
-        internal readonly MonoBehaviour owner;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
+        internal Coroutine(IEnumerator routine)
         {
-            this.owner = owner;
             this.routine = routine;
         }
     }
@@ -252,7 +250,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            Coroutine coroutine = new Coroutine(this, routine);
+            Coroutine coroutine = new Coroutine(routine);
             Host.Begin(coroutine);
             return coroutine;
         }
