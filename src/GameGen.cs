@@ -216,7 +216,6 @@ public Vector2 onsetSize, rimeSize;
                     practiceEnding = true;
                 }
             } else {
-                practiceTiming--;
                 if (practiceTiming == 5) {
                     countdown5Text.text = "5";
                     gameSound.clip = beepClip;
@@ -250,6 +249,7 @@ public Vector2 onsetSize, rimeSize;
                 }else if (practiceTiming < 0) {
                     GameOver();
                 }
+                practiceTiming--;
             }
         }
         // Practice re-arms unconditionally and never touches timeLeft. Outside practice the clock

@@ -187,13 +187,21 @@ public class RoundTests : Play
     [Fact]
     public void PracticeHasNoClockAndEndsAfterIdleTicksThatAPickRestarts()
     {
+        PlayerPrefs.SetInt("volume", 1);
         StartRound("menuButtonOfflinePracticeImage");
         Assert.Equal("", TextOf("time_text"));
         Wait(20);
         MakePair(true);
         Wait(30);
+        int beeps = Occurrences(log.ToString(), "[sound] beepClip");
+        for (int i = 5; i >= 1; i--)
+        {
+            Wait(1);
+            Assert.Equal(i.ToString(), Game.countdown5Text.text);
+            Assert.Equal(beeps + 6 - i, Occurrences(log.ToString(), "[sound] beepClip"));
+        }
         Assert.Equal("Game", Host.SceneName);
-        Wait(10);
+        Wait(3);
         Assert.Equal("Game Over", Host.SceneName);
     }
 
