@@ -31,6 +31,7 @@ public partial class GameGen : MonoBehaviour {
             PlayerPrefs.SetString("temp_score", score.ToString());
             PlayerPrefs.SetInt("temp_score_int", score);
             PlayerPrefs.SetString("words_made", wordsMade.ToString());
+            PlayerPrefs.SetString("game_score", countUp.ToString());
         }
 
         Debug.Log("daily_game_mode: " + PlayerPrefs.GetInt("daily_game_mode").ToString());

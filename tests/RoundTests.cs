@@ -215,11 +215,13 @@ public class RoundTests : Play
         Assert.Equal("Game", Host.SceneName);
 
         Game.score = 98;
+        string time = TextOf("time_text");
         MakePair(true);
-        Assert.Contains("[dialog] 100 Points Reached", screen.ToString());
+        Assert.Contains("[dialog] 100 Points Reached: Your time: " + time + " was saved", screen.ToString());
         Host.Frame();
         Host.Frame();
         Assert.Equal("Game Over", Host.SceneName);
+        Assert.Equal(time, TextOf("scoreText"));
         Assert.Equal("0", PlayerPrefs.GetString("trophies"));
         Assert.Equal("0", PlayerPrefs.GetString("curTrophies"));
     }
