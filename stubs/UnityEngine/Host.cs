@@ -212,7 +212,8 @@ namespace UnityEngine
             Guard(() => info.Invoke(script, null));
         }
 
-        static void Guard(Action action)
+        // Runs a callback of the game's; an exception it throws is logged and the frame goes on.
+        internal static void Guard(Action action)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace UnityEngine.Events
         {
             foreach (UnityAction call in listeners.ToArray())
             {
-                call();
+                Host.Guard(() => call());
             }
         }
     }
@@ -41,7 +41,7 @@ namespace UnityEngine.Events
         {
             foreach (UnityAction<T0> call in listeners.ToArray())
             {
-                call(arg0);
+                Host.Guard(() => call(arg0));
             }
         }
     }
