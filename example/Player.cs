@@ -9,6 +9,8 @@ using UnityEngine.UI;
 
 public class Player
 {
+    public const string Commands = "commands: click NAME, type NAME TEXT, wait SECONDS, show [PREFIX], load SCENE, screen W H, quit";
+
     readonly TextWriter output;
 
     public Player(TextWriter output)
@@ -69,7 +71,7 @@ public class Player
         }
         else
         {
-            output.WriteLine("commands: click NAME, type NAME TEXT, wait SECONDS, show [PREFIX], load SCENE, screen W H, quit");
+            output.WriteLine(Commands);
         }
         return true;
     }

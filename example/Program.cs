@@ -12,7 +12,7 @@ public static class Program
         Player player = new Player(Console.Out);
         Host.Open("MainMenu");
         Host.Frame();
-        Console.WriteLine("scene: MainMenu (commands: click NAME, type NAME TEXT, wait SECONDS, show [PREFIX], load SCENE, screen W H, quit)");
+        Console.WriteLine("scene: MainMenu (" + Player.Commands + ")");
         string line;
         while ((line = Console.ReadLine()) != null)
         {
