@@ -176,7 +176,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level2;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level2;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -248,7 +248,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level3;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level3;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -321,7 +321,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -392,7 +392,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -469,7 +469,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -539,7 +539,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -609,7 +609,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -679,7 +679,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -749,7 +749,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -819,7 +819,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -889,7 +889,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -959,7 +959,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1029,7 +1029,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1099,7 +1099,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1169,7 +1169,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1239,7 +1239,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1309,7 +1309,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1379,7 +1379,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1451,7 +1451,7 @@ public partial class GameGen : MonoBehaviour
                 pickedLevel = wordList.level4;
                 timeLeft = timeLeft + 30;
                 timeTextObj.GetComponent<TextMeshProUGUI>().text = timeLeft.ToString();
-                pickedLevel = wordList.level1;
+                pickedLevel = wordList.level4;
                 if (curTheme == 0)
                 {
                     levelSound.clip = levelUpClassic;
@@ -1734,8 +1734,11 @@ public partial class GameGen : MonoBehaviour
             {
                 gameSound.Play();
             }
-            wordMadeFooterObj.GetComponent<TextMeshProUGUI>().text = "-2";
-            wordMadeFooterObj.SetActive(true);
+            if(PlayerPrefs.GetInt("practice") != 1)
+            {
+                wordMadeFooterObj.GetComponent<TextMeshProUGUI>().text = "-2";
+                wordMadeFooterObj.SetActive(true);
+            }
             Invoke("HideWordMadeFooter", 1f);
             Debug.Log("Word Failed: " + tempWord);
             // Both picked objects must carry an OnsetObject or RimeObject component, since

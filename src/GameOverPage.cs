@@ -65,7 +65,7 @@ public class GameOverPage : MonoBehaviour {
 
     IEnumerator TryUpdateJewels(string tempUrl)
     {
-        UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+        using UnityWebRequest www = UnityWebRequest.Get(tempUrl);
         yield return www.Send();
         if (www.isNetworkError)
         {
@@ -84,7 +84,7 @@ public class GameOverPage : MonoBehaviour {
     }
     IEnumerator TryUpdateTrophies(string tempUrl)
     {
-        UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+        using UnityWebRequest www = UnityWebRequest.Get(tempUrl);
         yield return www.Send();
         if (www.isNetworkError)
         {
@@ -176,7 +176,7 @@ public class GameOverPage : MonoBehaviour {
 			}
 			scoreText.text = PlayerPrefs.GetString ("temp_score");
 			string tempWords = PlayerPrefs.GetString ("words_made");
-			wordsText.text = tempWords.Remove (tempWords.Length - 2);
+			wordsText.text = tempWords.Remove (System.Math.Max (0, tempWords.Length - 2));
 
 
 			Debug.Log ("no exit");
@@ -195,7 +195,7 @@ public class GameOverPage : MonoBehaviour {
 
 		scoreText.text = PlayerPrefs.GetString ("temp_score");
 		string tempWordsMade = PlayerPrefs.GetString ("words_made");
-		wordsText.text = tempWordsMade.Remove (tempWordsMade.Length - 2);
+		wordsText.text = tempWordsMade.Remove (System.Math.Max (0, tempWordsMade.Length - 2));
 
        
 
@@ -339,7 +339,7 @@ public class GameOverPage : MonoBehaviour {
 
     IEnumerator TryHighScore(string tempUrl)
     {
-        UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+        using UnityWebRequest www = UnityWebRequest.Get(tempUrl);
         yield return www.Send();
         if (www.isNetworkError)
         {
@@ -375,7 +375,7 @@ public class GameOverPage : MonoBehaviour {
 
     IEnumerator TryUpdateScore(string tempUrl)
     {
-        UnityWebRequest www = UnityWebRequest.Get(tempUrl);
+        using UnityWebRequest www = UnityWebRequest.Get(tempUrl);
         yield return www.Send();
         if (www.isNetworkError)
         {

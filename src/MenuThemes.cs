@@ -108,9 +108,9 @@ public class MenuThemes : MonoBehaviour
         Debug.Log("theme_5: " + PlayerPrefs.GetString("theme_5"));
         Debug.Log("theme_6: " + PlayerPrefs.GetString("theme_6"));
 
-        PlayJingle();
         CheckJewels();
         CheckTheme();
+        PlayJingle();
 
         if(curTheme == 0)
         {
@@ -122,7 +122,7 @@ public class MenuThemes : MonoBehaviour
             oneGamePreview.SetActive(false);
             hasCurTheme = true;
         }
-        else
+        else if(hasCurTheme == false)
         {
             lockIcon.SetActive(true);
             themeDollarsButton.SetActive(true);

@@ -12,10 +12,12 @@ public class MenuTests : Play
         PlayerPrefs.SetString("theme_2", "true");
         Open("MainMenu");
 
-        Assert.Contains("[sound] jingleSound[0]", log.ToString());
+        Assert.Contains("[sound] jingleSound[2]", log.ToString());
         Assert.Equal("7", TextOf("jewelText"));
         Assert.Equal("themePreviewImages[2]", SpriteOf("themePreviewImage"));
         Assert.Equal("containerSprite[2]", SpriteOf("themePageContainer"));
+        Assert.Null(Find("lockIcon"));
+        Assert.Equal("0", TextOf("themeCostText"));
         Assert.Equal("0", PlayerPrefs.GetString("trophies"));
     }
 

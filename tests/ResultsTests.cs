@@ -56,6 +56,15 @@ public class ResultsTests : Play, IDisposable
         Assert.Equal("0", server.Trophies(""));
         Assert.Equal(2, server.HighScore(""));
         Assert.Equal("your previous high score was: 0", TextOf("scoreSubText"));
+
+        // A round with no word: the results are still filled in.
+        StartRound();
+        Wait(62);
+        Host.Frame();
+        Assert.Equal("", TextOf("wordsText"));
+        Assert.Equal("your score was:", TextOf("titleText"));
+        Assert.Equal("game jewels", TextOf("textLeft"));
+        Assert.DoesNotContain("Exception", log.ToString());
     }
 
     [Fact]

@@ -18,7 +18,7 @@ public class RuleTests : Play
         StartRound("menuButtonOfflinePracticeImage");
         MakePair(false);
         Assert.Equal("0", TextOf("score_text"));
-        Assert.Equal("-2", TextOf("wordMadeFooterObj"));
+        Assert.Null(Find("wordMadeFooterObj"));
     }
 
     [Fact]

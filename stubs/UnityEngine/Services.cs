@@ -51,7 +51,7 @@ namespace UnityEngine.Networking
 
     // A real GET. The environment variable GAME_SERVER (for example http://127.0.0.1:8080) takes
     // the place of the game server's origin; without it that server can't be reached.
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         public const string GameServerOrigin = "https://game-api.example";
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
@@ -85,6 +85,12 @@ namespace UnityEngine.Networking
             }
             operation.task = Fetch(target);
             return operation;
+        }
+
+        // The engine frees the request's native buffers here; the stand-in holds none (the shared
+        // client stays, and each response is disposed in Fetch).
+        public void Dispose()
+        {
         }
 
         async Task Fetch(string target)
