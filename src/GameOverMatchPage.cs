@@ -74,13 +74,13 @@ public class GameOverMatchPage : MonoBehaviour {
             saveOfflineButton.interactable = false;
 
 
-            Color temp = nameInput.GetComponent<Image>().color;
-            temp.a = 0.5f;
-            nameInput.GetComponent<Image>().color = temp;
+            Color inputColor = nameInput.GetComponent<Image>().color;
+            inputColor.a = 0.5f;
+            nameInput.GetComponent<Image>().color = inputColor;
 
-            Color temp1 = saveOfflineButton.GetComponent<Image>().color;
-            temp1.a = 0.5f;
-            saveOfflineButton.GetComponent<Image>().color = temp1;
+            Color buttonColor = saveOfflineButton.GetComponent<Image>().color;
+            buttonColor.a = 0.5f;
+            saveOfflineButton.GetComponent<Image>().color = buttonColor;
 
 		}
 
@@ -180,7 +180,6 @@ public class GameOverMatchPage : MonoBehaviour {
 		}
         challengerSubText.text = "your challenger was: " + PlayerPrefs.GetString("matchUser");
 		if(long.Parse(PlayerPrefs.GetString ("temp_score")) > score){
-			saveGCButton.SetActive (false);
 			saveGCButton.SetActive (false);
 		}
 

@@ -128,13 +128,13 @@ public class GameOverPage : MonoBehaviour {
             saveOfflineButton.interactable = false;
 
 
-            Color temp = nameInput.GetComponent<Image>().color;
-            temp.a = 0.5f;
-            nameInput.GetComponent<Image>().color = temp;
+            Color inputColor = nameInput.GetComponent<Image>().color;
+            inputColor.a = 0.5f;
+            nameInput.GetComponent<Image>().color = inputColor;
 
-            Color temp1 = saveOfflineButton.GetComponent<TMP_Text>().color;
-            temp1.a = 0.5f;
-            saveOfflineButton.GetComponent<TMP_Text>().color = temp1;
+            Color buttonColor = saveOfflineButton.GetComponent<TMP_Text>().color;
+            buttonColor.a = 0.5f;
+            saveOfflineButton.GetComponent<TMP_Text>().color = buttonColor;
 
 		}
 
@@ -324,7 +324,6 @@ public class GameOverPage : MonoBehaviour {
             if (long.Parse(PlayerPrefs.GetString("temp_score")) > score)
             {
                 saveGCButton.SetActive(false);
-                saveGCButton.SetActive(false);
             }
         }
 
@@ -348,9 +347,9 @@ public class GameOverPage : MonoBehaviour {
 
         Debug.Log("resultString: " + www.downloadHandler.text);
 
-        string curSOnline = www.downloadHandler.text;
+        string onlineScoreText = www.downloadHandler.text;
         int intScoreOnline;
-        if (!int.TryParse(curSOnline, out intScoreOnline))
+        if (!int.TryParse(onlineScoreText, out intScoreOnline))
         {
             yield break;
         }
@@ -360,7 +359,7 @@ public class GameOverPage : MonoBehaviour {
         Debug.Log("original score: " + intScore.ToString ());
         if (intScore > intScoreOnline) {
             Debug.Log("higher score");
-            scoreSubText.text = "your previous high score was: " + curSOnline;
+            scoreSubText.text = "your previous high score was: " + onlineScoreText;
             UpdateScore();
         }
 	}

@@ -196,8 +196,7 @@ public class GameOverThemeManager : MonoBehaviour {
             var bytes = File.ReadAllBytes(path);
             var texture = new Texture2D(1, 1);
             texture.LoadImage(bytes);
-            Sprite newSprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-            return newSprite;
+            return Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
         }
         return null;
     }

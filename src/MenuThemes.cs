@@ -135,11 +135,11 @@ public class MenuThemes : MonoBehaviour
 
     public void UpdateJewels()
     {
-        string loginURL = "https://game-api.example/user_update_jewels.php?user_id=" + PlayerPrefs.GetString("user_id") + "&jewels=" + numJewelsText.text;
+        string jewelsURL = "https://game-api.example/user_update_jewels.php?user_id=" + PlayerPrefs.GetString("user_id") + "&jewels=" + numJewelsText.text;
 
-        Debug.Log("loginURL: " + loginURL);
+        Debug.Log("loginURL: " + jewelsURL);
 
-        StartCoroutine(TryUpdateJewels(loginURL));
+        StartCoroutine(TryUpdateJewels(jewelsURL));
     }
 
     IEnumerator TryUpdateJewels(string tempUrl)
@@ -209,11 +209,11 @@ public class MenuThemes : MonoBehaviour
                     PlayerPrefs.SetString("jewels", tmpJewels.ToString());
                     UpdateJewels();
 
-                    string loginURL = "https://game-api.example/user_update_theme_1.php?user_id=" + PlayerPrefs.GetString("user_id");
+                    string themeURL = "https://game-api.example/user_update_theme_1.php?user_id=" + PlayerPrefs.GetString("user_id");
 
-                    Debug.Log("loginURL: " + loginURL);
+                    Debug.Log("loginURL: " + themeURL);
 
-                    StartCoroutine(TryUpdateTheme(loginURL));
+                    StartCoroutine(TryUpdateTheme(themeURL));
                 }
 
             }
@@ -247,11 +247,11 @@ public class MenuThemes : MonoBehaviour
                     PlayerPrefs.SetString("jewels", tmpJewels.ToString());
                     UpdateJewels();
 
-                    string loginURL = "https://game-api.example/user_update_theme_2.php?user_id=" + PlayerPrefs.GetString("user_id");
+                    string themeURL = "https://game-api.example/user_update_theme_2.php?user_id=" + PlayerPrefs.GetString("user_id");
 
-                    Debug.Log("loginURL: " + loginURL);
+                    Debug.Log("loginURL: " + themeURL);
 
-                    StartCoroutine(TryUpdateTheme(loginURL));
+                    StartCoroutine(TryUpdateTheme(themeURL));
                 }
 
             }
@@ -286,11 +286,11 @@ public class MenuThemes : MonoBehaviour
                     PlayerPrefs.SetString("jewels", tmpJewels.ToString());
                     UpdateJewels();
 
-                    string loginURL = "https://game-api.example/user_update_theme_3.php?user_id=" + PlayerPrefs.GetString("user_id");
+                    string themeURL = "https://game-api.example/user_update_theme_3.php?user_id=" + PlayerPrefs.GetString("user_id");
 
-                    Debug.Log("loginURL: " + loginURL);
+                    Debug.Log("loginURL: " + themeURL);
 
-                    StartCoroutine(TryUpdateTheme(loginURL));
+                    StartCoroutine(TryUpdateTheme(themeURL));
                 }
 
             }
@@ -318,11 +318,11 @@ public class MenuThemes : MonoBehaviour
                     mainMenuController.jewelsText.text = numJewelsText.text;
                     UpdateJewels();
 
-                    string loginURL = "https://game-api.example/user_update_theme_4.php?user_id=" + PlayerPrefs.GetString("user_id");
+                    string themeURL = "https://game-api.example/user_update_theme_4.php?user_id=" + PlayerPrefs.GetString("user_id");
 
-                    Debug.Log("loginURL: " + loginURL);
+                    Debug.Log("loginURL: " + themeURL);
 
-                    StartCoroutine(TryUpdateTheme(loginURL));
+                    StartCoroutine(TryUpdateTheme(themeURL));
                 }
 
             }
@@ -351,11 +351,11 @@ public class MenuThemes : MonoBehaviour
                     mainMenuController.jewelsText.text = numJewelsText.text;
                     UpdateJewels();
 
-                    string loginURL = "https://game-api.example/user_update_theme_5.php?user_id=" + PlayerPrefs.GetString("user_id");
+                    string themeURL = "https://game-api.example/user_update_theme_5.php?user_id=" + PlayerPrefs.GetString("user_id");
 
-                    Debug.Log("loginURL: " + loginURL);
+                    Debug.Log("loginURL: " + themeURL);
 
-                    StartCoroutine(TryUpdateTheme(loginURL));
+                    StartCoroutine(TryUpdateTheme(themeURL));
                 }
 
             }
@@ -634,18 +634,18 @@ public class MenuThemes : MonoBehaviour
         MakeOpaque(arrowNextImage);
     }
 
-    void MakeTransparent(Image transImage)
+    void MakeTransparent(Image image)
     {
-        Color tmpColor = transImage.color;
+        Color tmpColor = image.color;
         tmpColor.a = 0.5f; // 50% transparency
-        transImage.color = tmpColor;
+        image.color = tmpColor;
     }
 
-    void MakeOpaque(Image transImage)
+    void MakeOpaque(Image image)
     {
-        Color tmpColor = transImage.color;
+        Color tmpColor = image.color;
         tmpColor.a = 1f;
-        transImage.color = tmpColor;
+        image.color = tmpColor;
     }
 
 
