@@ -10,14 +10,14 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void OnsetPicked11()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         // While an onset is held, this tap only releases it. The tile is not re-read and no word
         // is attempted.
         if (onsetHeld == true)
         {
             // Takes the release path below instead of picking this tile.
-            isItClick = true;
+            wasHeld = true;
         }
         else if (onsetPickedObj == GameObject.Find("onset_11"))
         {
@@ -35,7 +35,7 @@ public partial class GameGen : MonoBehaviour
             onsetHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetOnsets();
         }
@@ -66,11 +66,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void OnsetPicked12()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (onsetHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (onsetPickedObj == GameObject.Find("onset_12"))
         {
@@ -83,7 +83,7 @@ public partial class GameGen : MonoBehaviour
             onsetHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetOnsets();
         }
@@ -130,11 +130,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked1()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
             ResetRimes();
         }
         else if (rimePickedObj == GameObject.Find("rime_1"))
@@ -151,7 +151,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -179,11 +179,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked2()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_2"))
         {
@@ -196,7 +196,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -220,11 +220,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked3()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_3"))
         {
@@ -237,7 +237,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -261,11 +261,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked4()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_4"))
         {
@@ -278,7 +278,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -302,11 +302,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked5()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_5"))
         {
@@ -319,7 +319,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -343,11 +343,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked6()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_6"))
         {
@@ -360,7 +360,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -384,11 +384,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked7()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_7"))
         {
@@ -401,7 +401,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -425,11 +425,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked8()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_8"))
         {
@@ -442,7 +442,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -466,11 +466,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked9()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_9"))
         {
@@ -483,7 +483,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -507,11 +507,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked10()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_10"))
         {
@@ -524,7 +524,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -548,11 +548,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked11()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_11"))
         {
@@ -565,7 +565,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }
@@ -589,11 +589,11 @@ public partial class GameGen : MonoBehaviour
     /// </summary>
     public void RimePicked12()
     {
-        bool isItClick = false;
+        bool wasHeld = false;
 
         if (rimeHeld == true)
         {
-            isItClick = true;
+            wasHeld = true;
         }
         else if (rimePickedObj == GameObject.Find("rime_12"))
         {
@@ -606,7 +606,7 @@ public partial class GameGen : MonoBehaviour
             rimeHeld = false;
         }
 
-        if (isItClick == true)
+        if (wasHeld == true)
         {
             ResetRimes();
         }

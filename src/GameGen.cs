@@ -303,8 +303,8 @@ public void showVFX() {
                 foreach (GameObject g in onsetsList) {
                     g.GetComponent<OnsetObject>().isHint = false;
                 }
-                foreach (GameObject i in rimesList) {
-                    i.GetComponent<RimeObject>().isHint = false;
+                foreach (GameObject r in rimesList) {
+                    r.GetComponent<RimeObject>().isHint = false;
                 }
             }
             onsetTries++;
@@ -343,8 +343,8 @@ public void showVFX() {
                 foreach (GameObject g in onsetsList) {
                     g.GetComponent<OnsetObject>().isHint = false;
                 }
-                foreach (GameObject i in rimesList) {
-                    i.GetComponent<RimeObject>().isHint = false;
+                foreach (GameObject r in rimesList) {
+                    r.GetComponent<RimeObject>().isHint = false;
                 }
             }
             rimeTries++;
@@ -428,9 +428,9 @@ public void showVFX() {
     /// tap picks this tile and shows its text and value in the top bar.
     /// </summary>
     public void OnsetPicked1() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_1")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_1");
@@ -438,7 +438,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -459,9 +459,9 @@ public void showVFX() {
     /// its own scene object names.
     /// </summary>
     public void OnsetPicked2() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_2")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_2");
@@ -469,7 +469,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -484,9 +484,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked3() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_3")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_3");
@@ -494,7 +494,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -509,9 +509,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked4() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_4")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_4");
@@ -519,7 +519,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -534,9 +534,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked5() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_5")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_5");
@@ -544,7 +544,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -559,9 +559,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked6() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_6")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_6");
@@ -569,7 +569,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -584,9 +584,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked7() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_7")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_7");
@@ -594,7 +594,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -609,9 +609,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked8() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_8")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_8");
@@ -619,7 +619,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -634,9 +634,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked9() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_9")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_9");
@@ -644,7 +644,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
@@ -659,9 +659,9 @@ public void showVFX() {
         OnsetPicked();
     }
     public void OnsetPicked10() {
-        bool onsetHadValue = false;
+        bool wasHeld = false;
         if (onsetHeld) {
-            onsetHadValue = true;
+            wasHeld = true;
         } else if (onsetPickedObj == GameObject.Find("onset_10")) {
             onsetHeld = true;
             onsetHeldObj = GameObject.Find("onset_10");
@@ -669,7 +669,7 @@ public void showVFX() {
         } else {
             onsetHeld = false;
         }
-        if (onsetHadValue) {
+        if (wasHeld) {
             ResetOnsets();
             return;
         }
