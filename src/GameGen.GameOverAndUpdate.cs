@@ -25,12 +25,12 @@ public partial class GameGen : MonoBehaviour {
         if(PlayerPrefs.GetInt("daily_game_mode") == 0) {
             PlayerPrefs.SetString("temp_score", score.ToString());
             PlayerPrefs.SetInt("temp_score_int", score);
-            PlayerPrefs.SetString("words_made", wordsMade.ToString());
+            PlayerPrefs.SetString("words_made", wordsMade);
         }
         else {
             PlayerPrefs.SetString("temp_score", score.ToString());
             PlayerPrefs.SetInt("temp_score_int", score);
-            PlayerPrefs.SetString("words_made", wordsMade.ToString());
+            PlayerPrefs.SetString("words_made", wordsMade);
             PlayerPrefs.SetString("game_score", countUp.ToString());
         }
 
@@ -39,7 +39,7 @@ public partial class GameGen : MonoBehaviour {
         Debug.Log("daily_game_time: " + PlayerPrefs.GetInt("daily_game_time").ToString());
         PlayerPrefs.SetString("temp_score", score.ToString());
         PlayerPrefs.SetInt("temp_score_int", score);
-        PlayerPrefs.SetString("words_made", wordsMade.ToString());
+        PlayerPrefs.SetString("words_made", wordsMade);
         if (PlayerPrefs.GetInt("daily_game_mode") == 1) {
             int tempTrophies = 0;
             // int.Parse throws if "trophies" was never saved or holds non-numeric text, so the
@@ -115,10 +115,10 @@ public partial class GameGen : MonoBehaviour {
         if (rainbowFadeIn == true && rainbowFadeOut == false) {
             if (rainbowAlpha < 0.8f) {
                 rainbowAlpha = rainbowAlpha + 0.05f;
-                Color test = rainbowOnset.GetComponent<Image>().color;
-                test.a = rainbowAlpha;
-                rainbowOnset.GetComponent<Image>().color = test;
-                rainbowRime.GetComponent<Image>().color = test;
+                Color fadeColor = rainbowOnset.GetComponent<Image>().color;
+                fadeColor.a = rainbowAlpha;
+                rainbowOnset.GetComponent<Image>().color = fadeColor;
+                rainbowRime.GetComponent<Image>().color = fadeColor;
             }
             else {
                 rainbowFadeIn = false;
@@ -130,10 +130,10 @@ public partial class GameGen : MonoBehaviour {
             // after fading out.
             if (rainbowAlpha > 0.1f) {
                 rainbowAlpha = rainbowAlpha - 0.05f;
-                Color test = rainbowOnset.GetComponent<Image>().color;
-                test.a = rainbowAlpha;
-                rainbowOnset.GetComponent<Image>().color = test;
-                rainbowRime.GetComponent<Image>().color = test;
+                Color fadeColor = rainbowOnset.GetComponent<Image>().color;
+                fadeColor.a = rainbowAlpha;
+                rainbowOnset.GetComponent<Image>().color = fadeColor;
+                rainbowRime.GetComponent<Image>().color = fadeColor;
             }
             else {
                 rainbowFadeOut = false;

@@ -66,15 +66,15 @@ public partial class GameGen : MonoBehaviour
             // 1 onset worth 1. That averages 1.5 points per replaced tile.
             case 1:
                 {
-                    // Random.Range(0, 2) excludes 2, so rand2 is 0 or 1 with equal chance.
+                    // Random.Range(0, 2) excludes 2, so coin is 0 or 1 with equal chance.
                     // Widening the range without changing the test below would shift the odds away
                     // from the harder list.
-                    int rand2 = UnityEngine.Random.Range(0, 2);
-                    Debug.Log(rand2);
+                    int coin = UnityEngine.Random.Range(0, 2);
+                    Debug.Log(coin);
 
                     // 1 selects the harder list of the pair. 0 falls to the else branch with the
                     // easier one.
-                    if (rand2 == 1) {
+                    if (coin == 1) {
                         rand = UnityEngine.Random.Range(0, wordList.onsetList2.Length);
                         letter = wordList.onsetList2[rand];
 
@@ -147,10 +147,10 @@ public partial class GameGen : MonoBehaviour
                 {
                     // The coin is flipped fresh on every call. Tiles that expire at the same level
                     // can therefore land on different lists and values.
-                    int rand2 = UnityEngine.Random.Range(0, 2);
-                    Debug.Log(rand2);
+                    int coin = UnityEngine.Random.Range(0, 2);
+                    Debug.Log(coin);
 
-                    if (rand2 == 1) {
+                    if (coin == 1) {
                         rand = UnityEngine.Random.Range(0, wordList.onsetList3.Length);
                         letter = wordList.onsetList3[rand];
 
@@ -223,11 +223,11 @@ public partial class GameGen : MonoBehaviour
             case int _ when curLevel >= 3:
                 {
                     // This is the same 0-or-1 coin used at the lower levels.
-                    int rand2 = UnityEngine.Random.Range(0, 2);
-                    Debug.Log(rand2);
+                    int coin = UnityEngine.Random.Range(0, 2);
+                    Debug.Log(coin);
 
                     // List 4 is drawn only in this branch. It never appears below level 3.
-                    if (rand2 == 1) {
+                    if (coin == 1) {
                         rand = UnityEngine.Random.Range(0, wordList.onsetList4.Length);
                         letter = wordList.onsetList4[rand];
 

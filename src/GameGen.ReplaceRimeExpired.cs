@@ -12,63 +12,63 @@ public partial class GameGen : MonoBehaviour {
 	public void ReplaceRimeExpired()
 	{
 		int randomPos;
-		string word = "";
+		string rime = "";
 
 		if (curLevel == 0)
 		{
 			// list1
 			randomPos = UnityEngine.Random.Range(0, wordList.rimeList1.Length);
-			word = wordList.rimeList1[randomPos];
+			rime = wordList.rimeList1[randomPos];
 			// Tiles are matched by comparing the stored object with scene lookups by name. A tile
 			// is refreshed only if its name is rime_1 through rime_12. Its label object must be
 			// named the same with a _text suffix, and its points object with a _value suffix.
 			if(rimeExpiredObj == GameObject.Find("rime_1"))
 			{
-				GameObject.Find("rime_1_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_1_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_2"))
 			{
-				GameObject.Find("rime_2_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_2_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_3"))
 			{
-				GameObject.Find("rime_3_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_3_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_4"))
 			{
-				GameObject.Find("rime_4_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_4_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_5"))
 			{
-				GameObject.Find("rime_5_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_5_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_6"))
 			{
-				GameObject.Find("rime_6_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_6_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_7"))
 			{
-				GameObject.Find("rime_7_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_7_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_8"))
 			{
-				GameObject.Find("rime_8_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_8_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_9"))
 			{
-				GameObject.Find("rime_9_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_9_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_10"))
 			{
-				GameObject.Find("rime_10_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_10_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_11"))
 			{
-				GameObject.Find("rime_11_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_11_text").GetComponent<Text>().text = rime;
 			}
 			if(rimeExpiredObj == GameObject.Find("rime_12"))
 			{
-				GameObject.Find("rime_12_text").GetComponent<Text>().text = word;
+				GameObject.Find("rime_12_text").GetComponent<Text>().text = rime;
 			}
 
 			// The point value is written after the text. It repeats the same twelve tile checks,
@@ -135,54 +135,54 @@ public partial class GameGen : MonoBehaviour {
 				// This side of the level 1 coin flip draws from rimeList2, and the value labels
 				// below are set to 2 to match.
 				randomPos = UnityEngine.Random.Range(0, wordList.rimeList2.Length);
-				word = wordList.rimeList2[randomPos];
+				rime = wordList.rimeList2[randomPos];
 				if(rimeExpiredObj == GameObject.Find("rime_1"))
 				{
-					GameObject.Find("rime_1_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_1_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_2"))
 				{
-					GameObject.Find("rime_2_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_2_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_3"))
 				{
-					GameObject.Find("rime_3_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_3_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_4"))
 				{
-					GameObject.Find("rime_4_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_4_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_5"))
 				{
-					GameObject.Find("rime_5_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_5_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_6"))
 				{
-					GameObject.Find("rime_6_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_6_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_7"))
 				{
-					GameObject.Find("rime_7_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_7_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_8"))
 				{
-					GameObject.Find("rime_8_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_8_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_9"))
 				{
-					GameObject.Find("rime_9_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_9_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_10"))
 				{
-					GameObject.Find("rime_10_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_10_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_11"))
 				{
-					GameObject.Find("rime_11_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_11_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_12"))
 				{
-					GameObject.Find("rime_12_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_12_text").GetComponent<Text>().text = rime;
 				}
 
 				// These value writes must stay in step with the list used above. A rime drawn from
@@ -242,54 +242,54 @@ public partial class GameGen : MonoBehaviour {
 				// This is the other half of the level 1 coin flip. It draws from rimeList1, and
 				// the tile shows 1 point, the same as at level 0.
 				randomPos = UnityEngine.Random.Range(0, wordList.rimeList1.Length);
-				word = wordList.rimeList1[randomPos];
+				rime = wordList.rimeList1[randomPos];
 				if(rimeExpiredObj == GameObject.Find("rime_1"))
 				{
-					GameObject.Find("rime_1_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_1_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_2"))
 				{
-					GameObject.Find("rime_2_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_2_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_3"))
 				{
-					GameObject.Find("rime_3_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_3_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_4"))
 				{
-					GameObject.Find("rime_4_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_4_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_5"))
 				{
-					GameObject.Find("rime_5_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_5_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_6"))
 				{
-					GameObject.Find("rime_6_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_6_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_7"))
 				{
-					GameObject.Find("rime_7_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_7_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_8"))
 				{
-					GameObject.Find("rime_8_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_8_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_9"))
 				{
-					GameObject.Find("rime_9_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_9_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_10"))
 				{
-					GameObject.Find("rime_10_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_10_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_11"))
 				{
-					GameObject.Find("rime_11_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_11_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_12"))
 				{
-					GameObject.Find("rime_12_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_12_text").GetComponent<Text>().text = rime;
 				}
 
 				// This is the 1 point value for a rimeList1 pick at level 1.
@@ -352,54 +352,54 @@ public partial class GameGen : MonoBehaviour {
 				// This side of the flip draws from rimeList3, the only place that list is read. It
 				// is the only path that shows 3 points.
 				randomPos = UnityEngine.Random.Range(0, wordList.rimeList3.Length);
-				word = wordList.rimeList3[randomPos];
+				rime = wordList.rimeList3[randomPos];
 				if(rimeExpiredObj == GameObject.Find("rime_1"))
 				{
-					GameObject.Find("rime_1_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_1_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_2"))
 				{
-					GameObject.Find("rime_2_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_2_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_3"))
 				{
-					GameObject.Find("rime_3_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_3_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_4"))
 				{
-					GameObject.Find("rime_4_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_4_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_5"))
 				{
-					GameObject.Find("rime_5_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_5_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_6"))
 				{
-					GameObject.Find("rime_6_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_6_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_7"))
 				{
-					GameObject.Find("rime_7_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_7_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_8"))
 				{
-					GameObject.Find("rime_8_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_8_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_9"))
 				{
-					GameObject.Find("rime_9_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_9_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_10"))
 				{
-					GameObject.Find("rime_10_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_10_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_11"))
 				{
-					GameObject.Find("rime_11_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_11_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_12"))
 				{
-					GameObject.Find("rime_12_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_12_text").GetComponent<Text>().text = rime;
 				}
 
 				// The 3 point value pairs with the rimeList3 pick above.
@@ -457,54 +457,54 @@ public partial class GameGen : MonoBehaviour {
 				// This side of the flip draws from rimeList2, so a tile refilled at level 2 or
 				// above shows 2 or 3 points, each half the time.
 				randomPos = UnityEngine.Random.Range(0, wordList.rimeList2.Length);
-				word = wordList.rimeList2[randomPos];
+				rime = wordList.rimeList2[randomPos];
 				if(rimeExpiredObj == GameObject.Find("rime_1"))
 				{
-					GameObject.Find("rime_1_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_1_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_2"))
 				{
-					GameObject.Find("rime_2_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_2_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_3"))
 				{
-					GameObject.Find("rime_3_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_3_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_4"))
 				{
-					GameObject.Find("rime_4_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_4_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_5"))
 				{
-					GameObject.Find("rime_5_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_5_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_6"))
 				{
-					GameObject.Find("rime_6_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_6_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_7"))
 				{
-					GameObject.Find("rime_7_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_7_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_8"))
 				{
-					GameObject.Find("rime_8_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_8_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_9"))
 				{
-					GameObject.Find("rime_9_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_9_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_10"))
 				{
-					GameObject.Find("rime_10_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_10_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_11"))
 				{
-					GameObject.Find("rime_11_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_11_text").GetComponent<Text>().text = rime;
 				}
 				if(rimeExpiredObj == GameObject.Find("rime_12"))
 				{
-					GameObject.Find("rime_12_text").GetComponent<Text>().text = word;
+					GameObject.Find("rime_12_text").GetComponent<Text>().text = rime;
 				}
 
 				// The 2 point value pairs with the rimeList2 pick above.

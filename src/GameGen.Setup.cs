@@ -47,7 +47,7 @@ public partial class GameGen : MonoBehaviour
             jewelsIcon.SetActive(false);
             jewelsTextObj.SetActive(false);
 
-            trophyText.gameObject.SetActive(true);
+            trophyText.SetActive(true);
         }
 
         else
@@ -57,7 +57,7 @@ public partial class GameGen : MonoBehaviour
             jewelsIcon.SetActive(true);
             jewelsTextObj.SetActive(true);
 
-            trophyText.gameObject.SetActive(false);
+            trophyText.SetActive(false);
         }
 
         // Practice hides the trophy after the mode choice above, so it wins even in daily mode.
@@ -127,13 +127,13 @@ public partial class GameGen : MonoBehaviour
 
         // Find returns only active objects, so onset_1 and rime_1 must be active in the scene here
         // or the sizing below throws.
-        GameObject elem1 = GameObject.Find("onset_1");
-        GameObject elem2 = GameObject.Find("rime_1");
+        GameObject firstOnset = GameObject.Find("onset_1");
+        GameObject firstRime = GameObject.Find("rime_1");
 
 
         // Each overlay is sized to match the first onset or rime tile it covers.
-        rainbowOnset.GetComponent<RectTransform>().sizeDelta = new Vector2(elem1.GetComponent<RectTransform>().rect.width, elem1.GetComponent<RectTransform>().rect.height);
-        rainbowRime.GetComponent<RectTransform>().sizeDelta = new Vector2(elem2.GetComponent<RectTransform>().rect.width, elem2.GetComponent<RectTransform>().rect.height);
+        rainbowOnset.GetComponent<RectTransform>().sizeDelta = new Vector2(firstOnset.GetComponent<RectTransform>().rect.width, firstOnset.GetComponent<RectTransform>().rect.height);
+        rainbowRime.GetComponent<RectTransform>().sizeDelta = new Vector2(firstRime.GetComponent<RectTransform>().rect.width, firstRime.GetComponent<RectTransform>().rect.height);
 
         if(PlayerPrefs.GetInt("practice") == 1)
         {
@@ -184,7 +184,7 @@ public partial class GameGen : MonoBehaviour
         {
             timeText.text = "";
             trophyIcon.SetActive(false);
-            trophyText.gameObject.SetActive(false);
+            trophyText.SetActive(false);
         }
 
 
