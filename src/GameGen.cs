@@ -262,10 +262,10 @@ public Vector2 onsetSize, rimeSize;
             if (PlayerPrefs.GetInt("daily_game_mode") == 1 && PlayerPrefs.GetInt("daily_game_score") == 0) {
                 countUp++;
                 if (timeLeft < 10) {
-                    countUpText.GetComponent<TextMeshProUGUI>().text = countUp.ToString();
+                    countUpText.text = countUp.ToString();
                     timeTextObj.GetComponent<TextMeshProUGUI>().text = countUp.ToString();
                 } else {
-                    countUpText.GetComponent<TextMeshProUGUI>().text = countUp.ToString();
+                    countUpText.text = countUp.ToString();
                     timeTextObj.GetComponent<TextMeshProUGUI>().text = countUp.ToString();
                 }
                 Invoke("CountDown", 1f);
