@@ -29,7 +29,7 @@ public class Player
         string command = words[0];
         string argument = words.Length > 1 ? line.Trim().Substring(command.Length).Trim() : "";
         double seconds;
-        int width = 0, height = 0;
+        int width, height;
         if (command == "quit")
         {
             return false;
